@@ -59,4 +59,12 @@ public class UserControl1Tests
 		AssertPictures(control, loaded, new[] { 1, 6, 3, 4, 2, 5, 0, 7 });
 		Assert.Equal(3, Assert.Single(raised)[1]);
 	}
+
+	[Fact]
+	public void RelationsLoadsAllFifteenArrows()
+	{
+		Relations.InitGraphicRelations();
+		Assert.Equal(15, Relations.graphicView.Length);
+		Assert.All(Relations.graphicView, Assert.NotNull);
+	}
 }
