@@ -24,33 +24,34 @@ namespace Socionika2
 
 			//загрузка картинок аспектов из ресурсов Assembly проекта
 			Assembly myAsm = Assembly.GetExecutingAssembly(); // получаем ресурс Assembly 
+			// копия картинки не зависит от потока, который сразу закрывается
 
 			Stream streamChL = myAsm.GetManifestResourceStream("Socionika2.aspectChL.jpg");
-			graphicView[0] = new Bitmap(streamChL);
+			graphicView[0] = new Bitmap(new Bitmap(streamChL));
 			streamChL.Dispose();
 			Stream streamBL = myAsm.GetManifestResourceStream("Socionika2.aspectBL.jpg");
-			graphicView[1] = new Bitmap(streamBL);
+			graphicView[1] = new Bitmap(new Bitmap(streamBL));
 			streamBL.Dispose();
 
 			Stream streamChE = myAsm.GetManifestResourceStream("Socionika2.aspectChE.jpg");
-			graphicView[2] = new Bitmap(streamChE);
+			graphicView[2] = new Bitmap(new Bitmap(streamChE));
 			streamChE.Dispose();
 			Stream streamBE = myAsm.GetManifestResourceStream("Socionika2.aspectBE.jpg");
-			graphicView[3] = new Bitmap(streamBE);
+			graphicView[3] = new Bitmap(new Bitmap(streamBE));
 			streamBE.Dispose();
 
 			Stream streamChI = myAsm.GetManifestResourceStream("Socionika2.aspectChI.jpg");
-			graphicView[4] = new Bitmap(streamChI);
+			graphicView[4] = new Bitmap(new Bitmap(streamChI));
 			streamChI.Dispose();
 			Stream streamBI = myAsm.GetManifestResourceStream("Socionika2.aspectBI.jpg");
-			graphicView[5] = new Bitmap(streamBI);
+			graphicView[5] = new Bitmap(new Bitmap(streamBI));
 			streamBI.Dispose();
 
 			Stream streamChS = myAsm.GetManifestResourceStream("Socionika2.aspectChS.jpg");
-			graphicView[6] = new Bitmap(streamChS);
+			graphicView[6] = new Bitmap(new Bitmap(streamChS));
 			streamChS.Dispose();
 			Stream streamBS = myAsm.GetManifestResourceStream("Socionika2.aspectBS.jpg");
-			graphicView[7] = new Bitmap(streamBS);
+			graphicView[7] = new Bitmap(new Bitmap(streamBS));
 			streamBS.Dispose();
 
 		}

@@ -27,54 +27,56 @@ namespace Socionika2
 			// Names are the project namespace plus the file name. A mismatch makes
 			// GetManifestResourceStream return null, so the Bitmap constructor throws and
 			// graphicView is left partly filled.
+			// A Bitmap read from a stream needs that stream for its lifetime, so each one is
+			// copied before its stream is disposed.
 			Stream streamH = myAsm.GetManifestResourceStream("Socionika2.arrowH.jpg");
-			graphicView[0] = new Bitmap(streamH);
+			graphicView[0] = new Bitmap(new Bitmap(streamH));
 			streamH.Dispose();
 			Stream streamHLR = myAsm.GetManifestResourceStream("Socionika2.arrowHLR.jpg");
-			graphicView[1] = new Bitmap(streamHLR);
+			graphicView[1] = new Bitmap(new Bitmap(streamHLR));
 			streamHLR.Dispose();
 			Stream streamHRL = myAsm.GetManifestResourceStream("Socionika2.arrowHRL.jpg");
-			graphicView[2] = new Bitmap(streamHRL);
+			graphicView[2] = new Bitmap(new Bitmap(streamHRL));
 			streamHRL.Dispose();
 
 			Stream streamV = myAsm.GetManifestResourceStream("Socionika2.arrowV.jpg");
-			graphicView[3] = new Bitmap(streamV);
+			graphicView[3] = new Bitmap(new Bitmap(streamV));
 			streamV.Dispose();
 			Stream streamVUD = myAsm.GetManifestResourceStream("Socionika2.arrowVUD.jpg");
-			graphicView[4] = new Bitmap(streamVUD);
+			graphicView[4] = new Bitmap(new Bitmap(streamVUD));
 			streamVUD.Dispose();
 			Stream streamVDU = myAsm.GetManifestResourceStream("Socionika2.arrowVDU.jpg");
-			graphicView[5] = new Bitmap(streamVDU);
+			graphicView[5] = new Bitmap(new Bitmap(streamVDU));
 			streamVDU.Dispose();
 
 			Stream streamD = myAsm.GetManifestResourceStream("Socionika2.arrowD.jpg");
-			graphicView[6] = new Bitmap(streamD);
+			graphicView[6] = new Bitmap(new Bitmap(streamD));
 			streamD.Dispose();
 			Stream streamDLD = myAsm.GetManifestResourceStream("Socionika2.arrowDLD.jpg");
-			graphicView[7] = new Bitmap(streamDLD);
+			graphicView[7] = new Bitmap(new Bitmap(streamDLD));
 			streamDLD.Dispose();
 			Stream streamDRU = myAsm.GetManifestResourceStream("Socionika2.arrowDRU.jpg");
-			graphicView[8] = new Bitmap(streamDRU);
+			graphicView[8] = new Bitmap(new Bitmap(streamDRU));
 			streamDRU.Dispose();
 
 			Stream streamDLU = myAsm.GetManifestResourceStream("Socionika2.arrowDLU.jpg");
-			graphicView[9] = new Bitmap(streamDLU);
+			graphicView[9] = new Bitmap(new Bitmap(streamDLU));
 			streamDLU.Dispose();
 			Stream streamDLUD = myAsm.GetManifestResourceStream("Socionika2.arrowDLUD.jpg");
-			graphicView[10] = new Bitmap(streamDLUD);
+			graphicView[10] = new Bitmap(new Bitmap(streamDLUD));
 			streamDLUD.Dispose();
 			Stream streamDLRU = myAsm.GetManifestResourceStream("Socionika2.arrowDLRU.jpg");
-			graphicView[11] = new Bitmap(streamDLRU);
+			graphicView[11] = new Bitmap(new Bitmap(streamDLRU));
 			streamDLRU.Dispose();
 
 			Stream streamDRD = myAsm.GetManifestResourceStream("Socionika2.arrowDRD.jpg");
-			graphicView[12] = new Bitmap(streamDRD);
+			graphicView[12] = new Bitmap(new Bitmap(streamDRD));
 			streamDRD.Dispose();
 			Stream streamDLRD = myAsm.GetManifestResourceStream("Socionika2.arrowDLRD.jpg");
-			graphicView[13] = new Bitmap(streamDLRD);
+			graphicView[13] = new Bitmap(new Bitmap(streamDLRD));
 			streamDLRD.Dispose();
 			Stream streamDRUD = myAsm.GetManifestResourceStream("Socionika2.arrowDRUD.jpg");
-			graphicView[14] = new Bitmap(streamDRUD);
+			graphicView[14] = new Bitmap(new Bitmap(streamDRUD));
 			streamDRUD.Dispose();
 
 		}
